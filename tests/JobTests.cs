@@ -111,12 +111,12 @@ public class JobTests : IDisposable {
 		Host host = new Host ();
 		host.Take ("Left");
 		Assert.Equal (9, PlayerPrefs.GetInt ("SetCount"));
-		Assert.Equal (new[] { 9 }, Array.FindAll (new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 }, c => host.cars[c].activeSelf));
+		Assert.Equal (new[] { host.cars[9] }, Array.FindAll (host.cars, car => car.activeSelf));
 		host.Take ("Rite");
 		Assert.Equal (0, PlayerPrefs.GetInt ("SetCount"));
 		host.Take ("Rite");
 		Assert.Equal (1, PlayerPrefs.GetInt ("SetCount"));
-		Assert.Equal (new[] { 1 }, Array.FindAll (new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 }, c => host.cars[c].activeSelf));
+		Assert.Equal (new[] { host.cars[1] }, Array.FindAll (host.cars, car => car.activeSelf));
 	}
 
 	[Fact]

@@ -31,7 +31,11 @@ public class googleads : MonoBehaviour
     {
         if (PurchAds == true)
         {
-            // Create a smart banner at the bottom of the screen.
+            // Create a smart banner at the bottom of the screen, in place of the one shown before.
+            if (this.bannerView != null)
+            {
+                this.bannerView.Destroy();
+            }
             this.bannerView = new BannerView(AddBanner, AdSize.SmartBanner, AdPosition.Bottom);
 
             // Register for ad events.
@@ -59,6 +63,18 @@ public class googleads : MonoBehaviour
             this.interstitial.OnAdLeavingApplication += this.HandleOnInterstitialLeftApplication;
             // Load an interstitial ad.
             this.interstitial.LoadAd(this.createAdRequest());
+        }
+    }
+    // Release the native ads with this object.
+    void OnDestroy()
+    {
+        if (this.bannerView != null)
+        {
+            this.bannerView.Destroy();
+        }
+        if (this.interstitial != null)
+        {
+            this.interstitial.Destroy();
         }
     }
     // Create an ad request.
@@ -137,6 +153,9 @@ public class googleads : MonoBehaviour
     public void HandleOnInterstitialClosed(object sender, EventArgs args)
     {
         print("HandleOnInterstitialClosed");
+        // An interstitial shows once: release it and request the next one.
+        this.interstitial.Destroy();
+        this.RequestInterstitial();
     }
 
     public void HandleOnInterstitialLeftApplication(object sender, EventArgs args)

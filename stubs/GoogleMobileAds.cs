@@ -1,5 +1,6 @@
 // A plain stand-in for Google Mobile Ads, which can't be had here: only the members the game calls.
 // There is no ad network: LoadAd loads a blank ad at once, and Show prints which ad unit it shows.
+// An interstitial shows once: it opens and is closed at once, and is no longer loaded.
 using System;
 
 namespace GoogleMobileAds.Api {
@@ -39,7 +40,7 @@ namespace GoogleMobileAds.Api {
 		}
 	}
 
-	// what a banner and an interstitial share; no ad network here fails, opens, closes or leaves
+	// what a banner and an interstitial share; no ad network here fails or leaves
 #pragma warning disable 67
 	public class Ad {
 		public event EventHandler<EventArgs> OnAdLoaded;
@@ -58,6 +59,18 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd (AdRequest request) {
 			loaded = true;
 			OnAdLoaded?.Invoke (this, EventArgs.Empty);
+		}
+
+		protected void OpenAndClose () {
+			loaded = false;
+			OnAdOpening?.Invoke (this, EventArgs.Empty);
+			OnAdClosed?.Invoke (this, EventArgs.Empty);
+		}
+
+		// releases the native ad
+		public void Destroy () {
+			loaded = false;
+			Console.WriteLine ("Ad destroyed: " + adUnitId);
 		}
 	}
 
@@ -85,6 +98,7 @@ namespace GoogleMobileAds.Api {
 
 		public void Show () {
 			Console.WriteLine ("Ad shown: interstitial " + adUnitId);
+			OpenAndClose ();
 		}
 	}
 }

@@ -12,8 +12,15 @@ namespace UnityEngine {
 		// what DontDestroyOnLoad keeps when the next scene loads
 		public static readonly List<Object> keptOnLoad = new List<Object> ();
 
+		// a GameObject's scripts get OnDestroy once
 		public static void Destroy (Object obj) {
+			if (obj.destroyed) {
+				return;
+			}
 			obj.destroyed = true;
+			if (obj is GameObject gameObject) {
+				gameObject.SendMessage ("OnDestroy");
+			}
 		}
 
 		public static void DontDestroyOnLoad (Object target) {

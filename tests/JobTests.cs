@@ -253,7 +253,13 @@ public class JobTests : IDisposable {
 		Assert.Contains ("Ad shown: banner menu-banner (SmartBanner, Bottom)", printed);
 		Assert.Contains ("HandleInterstitialLoaded.", printed);
 		host.Take ("ShowInterstitial");
-		Assert.Contains ("Ad shown: interstitial menu-interstitial", Printed ());
+		host.Take ("ShowInterstitial");
+		UnityEngine.Object.Destroy (host.ads.gameObject);
+		printed += Printed ();
+		// an interstitial shows once, so the next one is requested; each ad loaded is released with the script's object
+		Assert.Equal (3, printed.Split ("Ad shown: interstitial menu-interstitial").Length);
+		Assert.Equal (printed.Split ("HandleOnAdLoaded").Length, printed.Split ("Ad destroyed: menu-banner").Length);
+		Assert.Equal (printed.Split ("HandleInterstitialLoaded").Length, printed.Split ("Ad destroyed: menu-interstitial").Length);
 
 		host.Take ("DUmmyAdsOFF");
 		Assert.Equal (1, PlayerPrefs.GetInt ("ads"));

@@ -6,7 +6,7 @@ public class googleads : MonoBehaviour
 {
     private InterstitialAd interstitial;
     private BannerView bannerView;
-    private bool PurchAds;
+    private bool showAds;
     public string AddBanner = string.Empty;
     public string AddInterstitial = string.Empty;
 
@@ -14,13 +14,13 @@ public class googleads : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("ads") == 1)
         {
-            PurchAds = false;
+            showAds = false;
         }
         if (PlayerPrefs.GetInt("ads") == 0)
         {
-            PurchAds = true;
+            showAds = true;
         }
-        if (PurchAds == true)
+        if (showAds == true)
         {
             this.RequestBanner();
             this.RequestInterstitial();
@@ -29,7 +29,7 @@ public class googleads : MonoBehaviour
 
     public void RequestBanner()
     {
-        if (PurchAds == true)
+        if (showAds == true)
         {
             // Create a smart banner at the bottom of the screen, in place of the one shown before.
             if (this.bannerView != null)
@@ -51,7 +51,7 @@ public class googleads : MonoBehaviour
     }
     public void RequestInterstitial()
     {
-        if (PurchAds == true)
+        if (showAds == true)
         {
             // Initialize an InterstitialAd.
             this.interstitial = new InterstitialAd(AddInterstitial);
@@ -84,7 +84,7 @@ public class googleads : MonoBehaviour
     }
     public void ShowInterstitial()
     {
-        if (PurchAds == true)
+        if (showAds == true)
         {
             if (this.interstitial.IsLoaded())
             {

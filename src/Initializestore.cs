@@ -22,8 +22,8 @@ public class Initializestore: MonoBehaviour
 			StoreEvents.OnSoomlaStoreInitialized += onSoomlaStoreInitialized;
 			StoreEvents.OnRestoreTransactionsStarted += onRestoreTransactionsStarted;
 			StoreEvents.OnRestoreTransactionsFinished += onRestoreTransactionsFinished;
-			StoreEvents.OnMarketPurchaseCancelled += onMarketPUrchaseCancelled;
-			StoreEvents.OnMarketPurchaseDeferred += onMarketPUrchaseDeffered;
+			StoreEvents.OnMarketPurchaseCancelled += onMarketPurchaseCancelled;
+			StoreEvents.OnMarketPurchaseDeferred += onMarketPurchaseDeferred;
 			StoreEvents.OnUnexpectedStoreError += onMarketPurchaseError;
 			SoomlaStore.Initialize (new Storeitems ());
 			StoreEvents.OnMarketPurchase += onMarketPurchase;
@@ -140,11 +140,11 @@ public class Initializestore: MonoBehaviour
 		storeStatus = StoreStatus.Busy;
 	}
 
-	public void onMarketPUrchaseCancelled ( PurchasableVirtualItem pvi ) {
+	public void onMarketPurchaseCancelled ( PurchasableVirtualItem pvi ) {
 		storeStatus = StoreStatus.Ready;
 	}
 
-	public void onMarketPUrchaseDeffered ( PurchasableVirtualItem pvi, string detail ) {
+	public void onMarketPurchaseDeferred ( PurchasableVirtualItem pvi, string detail ) {
 		storeStatus = StoreStatus.Ready;
 	}
 

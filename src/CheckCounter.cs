@@ -1,23 +1,23 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class CheckCounter: MonoBehaviour {
-	int x;
-	bool cheeck;
+	int turns;
+	bool canCount;
 	void Start () {
-		x=0;
-		cheeck = true;
+		turns=0;
+		canCount = true;
 	}
 	// if collider get true order the tuerns 
 	void OnTriggerEnter(Collider other){
-		if (other.gameObject.tag == "Player" && cheeck == true) {
-			x = PlayerPrefs.GetInt("Tuerns");
-			x = x + 1;
-			PlayerPrefs.SetInt ("Tuerns",x);
+		if (other.gameObject.tag == "Player" && canCount == true) {
+			turns = PlayerPrefs.GetInt("Tuerns");
+			turns = turns + 1;
+			PlayerPrefs.SetInt ("Tuerns",turns);
 			Invoke("ChekFalse",1);
-			cheeck = false;
+			canCount = false;
 		}
 	}
 	void ChekFalse(){
-		cheeck = true;
+		canCount = true;
 	}
 }

@@ -4,12 +4,12 @@ public class CarSelectionController : MonoBehaviour {
 
 	public GameObject[] Cars;
 	public GameObject Sound;
-	int i;
+	int carIndex;
 	// Use this for initialization
 	void Start () {
 
 
-		i = 0;
+		carIndex = 0;
 		Cars[0].SetActive (true);
 		for (int x = 1; x < 10; x++) {
 			Cars [x].SetActive (false);
@@ -26,38 +26,38 @@ public class CarSelectionController : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (i == 10) { 
-			i = 0;
+		if (carIndex == 10) { 
+			carIndex = 0;
 
 		}
-		if (i == -1) {
-			i = 9;
+		if (carIndex == -1) {
+			carIndex = 9;
 		}
-		Cars [i].SetActive (true);
+		Cars [carIndex].SetActive (true);
 
-		PlayerPrefs.SetInt ("SetCount",i);
+		PlayerPrefs.SetInt ("SetCount",carIndex);
 		
 	}
 	public void Rite(){
-		Cars [i].SetActive (false);
-		i++;
+		Cars [carIndex].SetActive (false);
+		carIndex++;
 
 	}
 	public void Left(){
-		Cars [i].SetActive (false);
-		i--;
+		Cars [carIndex].SetActive (false);
+		carIndex--;
 
 	}
 
 	// Going for gameplay scene
 	public void GamePlay(){
-		Cars [i].SetActive (false);
+		Cars [carIndex].SetActive (false);
 
-		if (i == 0) {
-			PlayerPrefs.SetInt ("SetCar", i);
+		if (carIndex == 0) {
+			PlayerPrefs.SetInt ("SetCar", carIndex);
 			Application.LoadLevel (0);
-		} else if(PlayerPrefs.GetInt("Car0"+i)==1) {
-			PlayerPrefs.SetInt ("SetCar", i);
+		} else if(PlayerPrefs.GetInt("Car0"+carIndex)==1) {
+			PlayerPrefs.SetInt ("SetCar", carIndex);
 			Application.LoadLevel (0);
 		} else {
 			print ("PurchaseItemFirst");

@@ -24,9 +24,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"No Ads",
 			"Do you want to purchase",
-			"remove_ads",
+			removeAdsID,
 			new PurchaseWithMarket (
-				"remove_ads",
+				removeAdsID,
 				0.99)
 		);
 
@@ -36,9 +36,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car1",
 			"Do you want to purchase",
-			"car_unlock_1",
+			pack1_id,
 			new PurchaseWithMarket (
-				"car_unlock_1",
+				pack1_id,
 				0.99)
 		);
 
@@ -47,9 +47,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car2",
 			"Do you want to purchase",
-			"car_unlock_2",
+			pack2_id,
 			new PurchaseWithMarket (
-				"car_unlock_2",
+				pack2_id,
 				0.99)
 		);
 
@@ -58,9 +58,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car3",
 			"Do you want to purchase",
-			"car_unlock_3",
+			pack3_id,
 			new PurchaseWithMarket (
-				"car_unlock_3",
+				pack3_id,
 				0.99)
 		);
 	public static VirtualGood Pack4 =
@@ -68,9 +68,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car4",
 			"Do you want to purchase",
-			"car_unlock_4",
+			pack4_id,
 			new PurchaseWithMarket (
-				"car_unlock_4",
+				pack4_id,
 				0.99)
 		);
 
@@ -80,9 +80,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car5",
 			"Do you want to purchase",
-			"car_unlock_5",
+			pack5_id,
 			new PurchaseWithMarket (
-				"car_unlock_5",
+				pack5_id,
 				0.99)
 		);
 	public static VirtualGood Pack6 =
@@ -90,9 +90,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car6",
 			"Do you want to purchase",
-			"car_unlock_6",
+			pack6_id,
 			new PurchaseWithMarket (
-				"car_unlock_6",
+				pack6_id,
 				0.99)
 		);
 	public static VirtualGood Pack7 =
@@ -100,9 +100,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car7",
 			"Do you want to purchase",
-			"car_unlock_7",
+			pack7_id,
 			new PurchaseWithMarket (
-				"car_unlock_7",
+				pack7_id,
 				0.99)
 		);
 	public static VirtualGood Pack8 =
@@ -110,9 +110,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car8",
 			"Do you want to purchase",
-			"car_unlock_8",
+			pack8_id,
 			new PurchaseWithMarket (
-				"car_unlock_8",
+				pack8_id,
 				0.99)
 		);
 	public static VirtualGood Pack9 =
@@ -120,9 +120,9 @@ public class Storeitems : IStoreAssets
 		new LifetimeVG (
 			"Car9",
 			"Do you want to purchase",
-			"car_unlock_9",
+			pack9_id,
 			new PurchaseWithMarket (
-				"car_unlock_9",
+				pack9_id,
 				0.99)
 		);
 	public int  GetVersion (){

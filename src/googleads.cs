@@ -53,7 +53,11 @@ public class googleads : MonoBehaviour
     {
         if (showAds == true)
         {
-            // Initialize an InterstitialAd.
+            // Initialize an InterstitialAd, in place of the one requested before.
+            if (this.interstitial != null)
+            {
+                this.interstitial.Destroy();
+            }
             this.interstitial = new InterstitialAd(AddInterstitial);
             // Register for ad events.
             this.interstitial.OnAdLoaded += this.HandleOnInterstitialLoaded;
@@ -153,8 +157,7 @@ public class googleads : MonoBehaviour
     public void HandleOnInterstitialClosed(object sender, EventArgs args)
     {
         print("HandleOnInterstitialClosed");
-        // An interstitial shows once: release it and request the next one.
-        this.interstitial.Destroy();
+        // An interstitial shows once: request the next one.
         this.RequestInterstitial();
     }
 
